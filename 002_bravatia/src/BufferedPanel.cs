@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Aga.Controls.Tree;
-using Aga.Controls.Tree.NodeControls;
-using Aga.Controls.Tree.Painters;
 
 internal class BufferedPanel : FlowLayoutPanel
 {
