@@ -22,6 +22,55 @@ namespace MySQL.Forms
 
         unsafe public mforms.Wizard* backend;
 
+        public WizardForm()
+        {
+            title = new Label();
+            content = new Panel();
+
+            extraButton = new Button();
+            extraButton.Anchor = AnchorStyles.Left;
+            extraButton.Click += ExtraClick;
+
+            backButton = new Button();
+            backButton.Text = "< Back";
+            backButton.Click += BackClick;
+            nextButton = new Button();
+            nextButton.Text = "Next >";
+            nextButton.Click += NextClick;
+            cancelButton = new Button();
+            cancelButton.Text = "Cancel";
+            cancelButton.DialogResult = DialogResult.Cancel;
+            CancelButton = cancelButton;
+
+            buttonBar = new FlowLayoutPanel();
+            buttonBar.AutoSize = true;
+            buttonBar.WrapContents = false;
+            buttonBar.Anchor = AnchorStyles.Right;
+            buttonBar.Controls.AddRange(new Control[] { backButton, nextButton, cancelButton });
+
+            footer = new TableLayoutPanel();
+            footer.Dock = DockStyle.Bottom;
+            footer.Height = 40;
+            footer.ColumnCount = 2;
+            footer.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+            footer.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            footer.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            footer.Controls.Add(extraButton, 0, 0);
+            footer.Controls.Add(buttonBar, 1, 0);
+
+            // Assigned after title, footer and content, since OnResize checks only sidebar.
+            sidebar = new BufferedPanel();
+            sidebar.Dock = DockStyle.Left;
+            sidebar.Width = 150;
+            sidebar.Paint += SidebarPaint;
+
+            Controls.Add(title);
+            Controls.Add(content);
+            Controls.Add(footer);
+            // Added last, so it docks first: the sidebar takes the full height, the footer the rest.
+            Controls.Add(sidebar);
+        }
+
 
         public void SidebarPaint(object sender, PaintEventArgs args)
         {
