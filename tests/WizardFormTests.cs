@@ -110,8 +110,7 @@ public unsafe class WizardFormTests
     private static Bitmap Paint(WizardForm form)
     {
         Bitmap bitmap = new Bitmap(form.sidebar.Width, form.sidebar.Height);
-        using (Graphics g = Graphics.FromImage(bitmap))
-            form.SidebarPaint(form.sidebar, new PaintEventArgs(g, new Rectangle(Point.Empty, bitmap.Size)));
+        form.sidebar.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
         return bitmap;
     }
 
