@@ -41,10 +41,13 @@ public unsafe class WizardFormTests
     }
 
     [Fact]
-    public void ResizePlacesTitleBesideSidebarAndPageBetweenTitleAndFooter()
+    public void LayoutPlacesTitleBesideSidebarAndPageBetweenTitleAndFooter()
     {
         using (WizardForm form = new WizardForm())
         {
+            Size first = form.ClientSize;
+            Assert.Equal(new Rectangle(form.sidebar.Width, 50, first.Width - form.sidebar.Width, first.Height - form.footer.Height - 50), form.content.Bounds);
+
             form.ClientSize = new Size(800, 600);
             int left = form.sidebar.Width;
             Assert.Equal(new Rectangle(0, 0, left, 600), form.sidebar.Bounds);

@@ -69,6 +69,8 @@ namespace MySQL.Forms
             Controls.Add(footer);
             // Added last, so it docks first: the sidebar takes the full height, the footer the rest.
             Controls.Add(sidebar);
+            // The form got its first size before sidebar existed, so lay out title and page now.
+            OnResize(EventArgs.Empty);
         }
 
 
