@@ -12,11 +12,3 @@ namespace bravatia.cppcli.attributes.bn {
     public CppInlineNamespaceAttribute(string fnsname) {}
   }
 }
-namespace bravatia.cppcli.attributes.al {
-  using System;
-
-  [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
-  internal class CppInlineNamespaceAttribute : Attribute {
-    public CppInlineNamespaceAttribute(string fnsname) {}
-  }
-}
