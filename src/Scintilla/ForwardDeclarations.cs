@@ -17,9 +17,6 @@ internal struct localeinfo_struct
 
 namespace Scintilla
 {
-  using System.Runtime.CompilerServices;
-  using System.Runtime.InteropServices;
-
   [StructLayout(LayoutKind.Sequential, Size = 120)]
   [NativeCppClass]
   internal struct SCNotification
@@ -34,9 +31,6 @@ namespace Scintilla
 
 namespace @base
 {
-  using System.Runtime.CompilerServices;
-  using System.Runtime.InteropServices;
-
   [StructLayout(LayoutKind.Sequential, Size = 16)]
   [NativeCppClass]
   [UnsafeValueType]
@@ -64,9 +58,6 @@ namespace MySQL.Forms
 {
   using System;
   using System.Drawing;
-  using System.Runtime.CompilerServices;
-  using System.Runtime.InteropServices;
-
   using System.Windows.Forms;
 
   [StructLayout(LayoutKind.Sequential, Size = 56)]
@@ -101,7 +92,7 @@ namespace MySQL.Forms
   /// <summary>
   /// Receives the command and an optional string argument and returns a string result.
   /// </summary>
-  public delegate string AppCommandDelegate (AppCommand __unnamed000, string str);
+  public delegate string AppCommandDelegate (AppCommand command, string str);
 
   public enum AppCommand
   {

@@ -8,6 +8,6 @@ namespace parser
   [StructLayout(LayoutKind.Sequential, Size = 80)]
   internal struct MySQLParserContext
   {
-    private long vfe;
+    private long data;
   }
 }

@@ -85,12 +85,11 @@ namespace MySQL.Forms
             {
                 gfx.FillRectangle(gradientBrush, 0, 0, sidebar.Width, sidebar.Height);
 
-                Image img = sidebarOverlay;
-                if (img != null)
+                if (sidebarOverlay != null)
                 {
                     // The overlay is pinned to the bottom-left corner. If it is taller than the
                     // sidebar, y goes negative and its top is clipped.
-                    gfx.DrawImage(sidebarOverlay, 0, sidebar.Height - img.Height);
+                    gfx.DrawImage(sidebarOverlay, 0, sidebar.Height - sidebarOverlay.Height);
                 }
             }
         }
