@@ -198,8 +198,7 @@ internal partial class Module1
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag MakeAelIteratorTag(ael* first, act* last)
 	{
-		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe adp* PassThroughAdp(adp* _Src)
@@ -352,8 +351,7 @@ internal partial class Module1
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag MakeAdjIteratorTag(adj* first, adi* last)
 	{
-		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe random_access_iterator_tag* MakeAhsIteratorTag(random_access_iterator_tag* a, ahs* iterator)
@@ -615,8 +613,7 @@ internal partial class Module1
 
 	internal static unsafe _Scalar_ptr_iterator_tag MakeTreeNodeSlotIteratorTag(ANTLR3_BASE_TREE_struct*** first, ANTLR3_BASE_TREE_struct*** last)
 	{
-		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void DestroyTreeNodeSlotRange(ANTLR3_BASE_TREE_struct*** _First, ANTLR3_BASE_TREE_struct*** _Last, aii* _Al, _Scalar_ptr_iterator_tag tag)
@@ -636,7 +633,7 @@ internal partial class Module1
 	{
 		// Iterator inequality compares only the stored pointer word, so two iterators are equal
 		// exactly when they point at the same slot.
-		return (byte)((*(long*)a != *(long*)_Right) ? 1 : 0) != 0;
+		return *(long*)a != *(long*)_Right;
 	}
 
 	internal static unsafe ael* IncrementAel(ael* a)
@@ -682,7 +679,7 @@ internal partial class Module1
 	internal static unsafe bool IsAdcEqual(adc* a, adc* _Right)
 	{
 		// Equality compares only the first word of each side.
-		return (byte)((*(long*)a == *(long*)_Right) ? 1 : 0) != 0;
+		return *(long*)a == *(long*)_Right;
 	}
 
 	internal static unsafe act* AssignAct(act* a, adp* _Val)
@@ -729,14 +726,12 @@ internal partial class Module1
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag MakeAdpIteratorTag(adp* first, adp* last)
 	{
-		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag MakeFunctionIteratorTag(grt.Module.Function* first, grt.Module.Function* last)
 	{
-		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void ConstructFunctorViaTraits(aie* _Al, grt.ModuleFunctorBase** _Ptr, grt.ModuleFunctorBase** a)
@@ -766,8 +761,7 @@ internal partial class Module1
 
 	internal static unsafe _Scalar_ptr_iterator_tag MakeTreeNodeIteratorTag(ANTLR3_BASE_TREE_struct** first, ANTLR3_BASE_TREE_struct** last)
 	{
-		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void ConstructUlongViaTraits(ais* _Al, ulong* _Ptr, ulong* a)
@@ -1171,8 +1165,7 @@ internal partial class Module1
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag MakeArgSpecIteratorTag(grt.ArgSpec* first, grt.ArgSpec* last)
 	{
-		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	[SpecialName]
@@ -1239,7 +1232,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IntsEqual(int* _Left, int* _Right)
 	{
-		return (byte)((*_Left == *_Right) ? 1 : 0) != 0;
+		return *_Left == *_Right;
 	}
 
 	/// <summary>
@@ -1269,7 +1262,7 @@ internal partial class Module1
 	{
 		// Categories are compared by address, so two distinct category objects never compare equal
 		// even when their contents match.
-		return (byte)((a == _Right) ? 1 : 0) != 0;
+		return a == _Right;
 	}
 
 	internal static unsafe int ErrorConditionValue(error_condition* a)

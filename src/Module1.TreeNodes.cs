@@ -149,7 +149,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeTextAttributesArray(NativeLayouts.TextAttributesVector* self, mforms.TextAttributes* _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     /// <summary>
     /// This limit must match the 8-byte element bound used by the TreeNodeRef allocators.
@@ -167,7 +167,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeTreeNodeRefArray(NativeLayouts.TreeNodeRefVector* self, mforms.TreeNodeRef* _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     /// <summary>
     /// This limit matches the 40-byte TreeNodeWrapper allocation bound.
@@ -217,7 +217,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FreeTreeNodeWrappers(NativeLayouts.TreeNodeWrapperVector* self, MySQL.Forms.TreeNodeWrapper* _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     internal static unsafe NativeLayouts.TreeNodeWrapperAllocator* GetTreeNodeWrapperAllocator(NativeLayouts.TreeNodeWrapperAllocator* self, NativeLayouts.TreeNodeWrapperAllocator* _Al)
     {
@@ -233,7 +233,7 @@ internal partial class Module1
     }
     internal static unsafe void FreeTextAttributes(NativeLayouts.TextAttributesAllocator* self, mforms.TextAttributes* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     /// <summary>
     /// Raw storage for _Count TextAttributes, 40 bytes each. It follows the same zero, limit and
@@ -262,7 +262,7 @@ internal partial class Module1
     }
     internal static unsafe void FreeTreeNodeRefs(NativeLayouts.TreeNodeRefAllocator* self, mforms.TreeNodeRef* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     /// <summary>
     /// Raw storage for _Count TreeNodeRef slots, 8 bytes each. The limit 0x1fffffffffffffff * 8 =
@@ -300,7 +300,7 @@ internal partial class Module1
     }
     internal static unsafe void ReleaseTreeNodeWrapperAllocation(NativeLayouts.TreeNodeWrapperAllocator* self, MySQL.Forms.TreeNodeWrapper* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     /// <summary>
     /// Same allocation rules as AllocateTreeNodeWrappers, reached through the allocator object.
@@ -437,7 +437,7 @@ internal partial class Module1
             // exception still propagates to the caller.
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -465,7 +465,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -488,7 +488,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -575,7 +575,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -602,7 +602,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -629,7 +629,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -692,7 +692,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -737,7 +737,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -780,7 +780,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -885,7 +885,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -898,9 +898,9 @@ internal partial class Module1
         rbq(self);
         if ((flags & 1) != 0)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
     internal static unsafe MySQL.Forms.TreeNodeWrapper* ForwardTreeNodeWrapperArgument(MySQL.Forms.TreeNodeWrapper* _Arg)
     {
@@ -925,7 +925,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -948,7 +948,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -986,7 +986,7 @@ internal partial class Module1
     }
     internal static unsafe void FreeNodeAllocatorNode(NativeLayouts.RouteSegment* self, NativeLayouts.MapNode* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
     internal static unsafe NativeLayouts.NodeVectorAllocator* ForwardNodeListAllocator(NativeLayouts.NodeVectorAllocator* self)
     {
@@ -1009,7 +1009,7 @@ internal partial class Module1
     }
     internal static unsafe void FreeMapNodes(NativeLayouts.NodeVectorAllocator* self, NativeLayouts.MapNode* _Ptr, ulong _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     internal static unsafe NativeLayouts.NodeListAllocatorBase* ForwardNodeListAllocatorBase(NativeLayouts.NodeListAllocatorBase* self)
     {
@@ -1032,7 +1032,7 @@ internal partial class Module1
     }
     internal static unsafe void FreeMapNodeBlock(NativeLayouts.NodeListAllocatorBase* self, NativeLayouts.MapNode* _Ptr, ulong count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     /// <summary>
     /// MapNode elements are 24 bytes. 0xaaaaaaaaaaaaaaa * 24 = 0xFFFFFFFFFFFFFFF0, so the bound
@@ -1141,7 +1141,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)nodePtr, (void*)_Ptr);
+                delete(nodePtr, _Ptr);
             }
         }
     }
@@ -1234,7 +1234,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)nodePtr, (void*)_Ptr);
+                delete(nodePtr, _Ptr);
             }
         }
     }
@@ -1257,7 +1257,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }

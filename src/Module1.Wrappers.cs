@@ -15,8 +15,7 @@ internal partial class Module1
 		bool completed = false;
 		try
 		{
-			bool isNull = target == null;
-			if (isNull)
+			if (target == null)
 			{
 				completed = true;
 				return;
@@ -29,10 +28,9 @@ internal partial class Module1
 			// completed is false here only when the copy threw, so the target slot is handed to
 			// delete only on that path before the exception propagates. A null target returns
 			// early and never reads source.
-			bool failed = !completed;
-			if (failed)
+			if (!completed)
 			{
-				delete((void*)original, (void*)target);
+				delete(original, target);
 			}
 		}
 	}
@@ -43,8 +41,7 @@ internal partial class Module1
 		bool completed = false;
 		try
 		{
-			bool isNull = target == null;
-			if (isNull)
+			if (target == null)
 			{
 				completed = true;
 				return;
@@ -56,10 +53,9 @@ internal partial class Module1
 		}
 		finally
 		{
-			bool failed = !completed;
-			if (failed)
+			if (!completed)
 			{
-				delete((void*)original, (void*)target);
+				delete(original, target);
 			}
 		}
 	}
@@ -70,8 +66,7 @@ internal partial class Module1
 		bool completed = false;
 		try
 		{
-			bool isNull = target == null;
-			if (isNull)
+			if (target == null)
 			{
 				completed = true;
 				return;
@@ -81,10 +76,9 @@ internal partial class Module1
 		}
 		finally
 		{
-			bool failed = !completed;
-			if (failed)
+			if (!completed)
 			{
-				delete((void*)original, (void*)target);
+				delete(original, target);
 			}
 		}
 	}
@@ -93,8 +87,7 @@ internal partial class Module1
 	{
 		// An empty caption hides and disables the button instead of sizing it. A null Text is not
 		// equal to "" and goes down the sizing path.
-		bool flag = button.Text == "";
-		if (flag)
+		if (button.Text == "")
 		{
 			button.Visible = false;
 			button.Enabled = false;
@@ -104,8 +97,7 @@ internal partial class Module1
 			System.Drawing.Size preferredSize = button.GetPreferredSize(System.Drawing.Size.Empty);
 			// Width is never below 75 pixels, while height is taken from the preferred size. For
 			// example, a preferred size of 60x23 becomes 75x23, and 90x23 stays as it is.
-			bool flag2 = preferredSize.Width < 75;
-			if (flag2)
+			if (preferredSize.Width < 75)
 			{
 				preferredSize.Width = 75;
 			}
@@ -140,12 +132,11 @@ internal partial class Module1
 		// Bit 0 of flags decides whether the memory is also freed. The count is always released
 		// first. The returned pointer is the same address even when it has been freed, so callers
 		// passing bit 0 must not dereference it.
-		bool flag = (flags & 1u) != 0u;
-		if (flag)
+		if ((flags & 1u) != 0u)
 		{
-			delete((void*)sharedPointer);
+			delete(sharedPointer);
 		}
-		return (void*)sharedPointer;
+		return sharedPointer;
 	}
 
 	internal static void CancelTimer(int h)
@@ -451,8 +442,7 @@ internal partial class Module1
 	internal unsafe static NativeLayouts.CharBuffer* AssignStringIfDifferent(NativeLayouts.CharBuffer* target, NativeLayouts.CharBuffer* source)
 	{
 		// Comparing the pointers skips self-assignment, so a string is never copied onto itself.
-		bool flag = target != source;
-		if (flag)
+		if (target != source)
 		{
 			CopyStringAll(target, source);
 		}
@@ -461,15 +451,14 @@ internal partial class Module1
 
 	internal static mforms.MouseButton ToMformsMouseButton2(MouseButtons button)
 	{
-		MouseButtons mouseButtons = button;
 		mforms.MouseButton result;
 		// Only single buttons are matched. Middle maps to Other, while XButton1, XButton2, None
 		// and combinations such as Left|Right map to MouseButtonNone.
-		if (mouseButtons != MouseButtons.Left)
+		if (button != MouseButtons.Left)
 		{
-			if (mouseButtons != MouseButtons.Right)
+			if (button != MouseButtons.Right)
 			{
-				if (mouseButtons == MouseButtons.Middle)
+				if (button == MouseButtons.Middle)
 				{
 					result = mforms.MouseButton.MouseButtonOther;
 				}
@@ -537,8 +526,7 @@ internal partial class Module1
 		{
 			// Controls without a Tag skip the backend lookup and are always treated as relevant.
 			// For tagged controls, the backend can suppress layout.
-			bool flag2 = control.Tag != null && IsLayoutSuppressed((mforms.Object*)GetControlBackend(control));
-			if (flag2)
+			if (control.Tag != null && IsLayoutSuppressed((mforms.Object*)GetControlBackend(control)))
 			{
 				result = false;
 			}
@@ -1081,8 +1069,7 @@ internal partial class Module1
 		// which is the state IsStartupInProgress tests.
 		_exit_callback();
 		PerProcessInitialized = false;
-		bool flag = NativeExitPending;
-		if (flag)
+		if (NativeExitPending)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
@@ -1100,8 +1087,7 @@ internal partial class Module1
 		// ProgressStepIndex must be nonzero, and the exchange lets only the first caller that sees
 		// ProgressStepCount at 0 go on. Repeated unload events therefore decrement
 		// DomainReferenceCount at most once until ResetExitFlag sets it back to 0.
-		bool flag = ProgressStepIndex != 0 && Interlocked.Exchange(ref ProgressStepCount, 1) == 0;
-		if (flag)
+		if (ProgressStepIndex != 0 && Interlocked.Exchange(ref ProgressStepCount, 1) == 0)
 		{
 			// The exit callback always runs, but the default domain is uninitialized only by the
 			// caller that brings the count to zero. For example, two loads give a count of 2, and
