@@ -516,9 +516,8 @@ internal partial class Module1
 	{
 		// Any reason other than these five names returns false, compared case-sensitively. A null
 		// reason is treated as relevant.
-		bool flag = reason != null && reason != "Padding" && reason != "Bounds" && reason != "Visible" && reason != "Parent";
 		bool result;
-		if (flag)
+		if (reason != null && reason != "Padding" && reason != "Bounds" && reason != "Visible" && reason != "Parent")
 		{
 			result = false;
 		}
@@ -602,166 +601,67 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsTabControl(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is System.Windows.Forms.TabControl))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is System.Windows.Forms.TabControl;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsTreeViewAdv(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is TreeViewAdv))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is TreeViewAdv;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsListBox(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is System.Windows.Forms.ListBox))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is System.Windows.Forms.ListBox;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsSplitContainer(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is System.Windows.Forms.SplitContainer))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is System.Windows.Forms.SplitContainer;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsHtmlPanel(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is HtmlPanel))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is HtmlPanel;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsProgressBar(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is System.Windows.Forms.ProgressBar))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is System.Windows.Forms.ProgressBar;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsScintillaControl(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is MySQL.Forms.ScintillaControl))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is MySQL.Forms.ScintillaControl;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsDataGridView(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is System.Windows.Forms.DataGridView))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is System.Windows.Forms.DataGridView;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsButtonBase(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is System.Windows.Forms.ButtonBase))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is System.Windows.Forms.ButtonBase;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsTabPage(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is System.Windows.Forms.TabPage))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is System.Windows.Forms.TabPage;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsCanvasControl(System.Windows.Forms.Control o)
 	{
-		int num;
-		if (!(o is MySQL.Forms.CanvasControl))
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return num != 0;
+		return o is MySQL.Forms.CanvasControl;
 	}
 
 	internal unsafe static NativeLayouts.Format* PassThroughFormat(NativeLayouts.Format* format)
